@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class GameController : MonoBehaviour
+{
+    public void Lose()
+    {
+        Time.timeScale = 0;
+    }
+}
