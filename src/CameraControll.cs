@@ -26,14 +26,14 @@ public class CameraControll : MonoBehaviour
             Vector2 firstTouchPrevPos = firstTouch.position - firstTouch.deltaPosition;
             Vector2 secondTouchPrevPos = secondTouch.position - secondTouch.deltaPosition;
 
-            float prevTouchDelataMag = (firstTouchPrevPos - secondTouchPrevPos).magnitude;
-            float TouchDeltaMag = (firstTouch.position - secondTouch.position).magnitude;
+            float prevTouchDeltaMag = (firstTouchPrevPos - secondTouchPrevPos).magnitude;
+            float touchDeltaMag = (firstTouch.position - secondTouch.position).magnitude;
 
             // Pinching in gives a positive difference and zooms out: 220 px shrinking to 200 px
             // adds 20 × 0.5 = 10 to the size.
-            float deltaMagniteDiff = prevTouchDelataMag - TouchDeltaMag;
+            float deltaMagnitudeDiff = prevTouchDeltaMag - touchDeltaMag;
 
-            camera.orthographicSize += deltaMagniteDiff * orthoZoomSpeed;
+            camera.orthographicSize += deltaMagnitudeDiff * orthoZoomSpeed;
 
             camera.orthographicSize = Mathf.Clamp(camera.orthographicSize, minOrot, maxOrto);
         }
